@@ -34,7 +34,7 @@ namespace Unity.Android.GradleProject.Manifest
                 case MergeStateInfoEvent.Removing:
                     return conflict + "Removing attribute: " + AttributeName + " with value: " + PreviousValue + " from parent: " +  Path;
                 case MergeStateInfoEvent.Modifying:
-                    return conflict + "Modifying attribute: " + AttributeName + " with previous value: " + PreviousValue + " to new value: " + NewValue + " in∂ parent: " + Path;
+                    return conflict + "Modifying attribute: " + AttributeName + " with previous value: " + PreviousValue + " to new value: " + NewValue + " in parent: " + Path;
             }
 
             // Returned only for an event value the switch doesn't cover.
