@@ -103,6 +103,8 @@ namespace Unity.Android.GradleProject.Manifest.Tests
                     (MergeStateInfoEvent.Removing, ":manifest:application:service"),
                 },
                 state.Log.Select(entry => (entry.Event, entry.Path)));
+            Assert.Equal("Modifying attribute: package with previous value: com.example.app to new value: com.example.other in parent: :manifest",
+                state.Log[0].GenerateLogMessage());
             Assert.Empty(state.Conflicts);
         }
 
