@@ -34,7 +34,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is MetaData)
                 activityAlias.MetaDataList.Add((MetaData)child);
             else
-                throw new ArgumentNullException($"ActivityAlias can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"ActivityAlias can not host child of type {child.GetType()}.");
         }
 
         void ISerializable.Serialize(XmlNode xmlParent, Dictionary<String, String> xmlnsDefinitions, Element container)

@@ -36,7 +36,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is Layout)
                 activity.Layout = (Layout)child;
             else
-                throw new ArgumentNullException($"Activity can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Activity can not host child of type {child.GetType()}.");
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is Profileable)
                 application.Profileable = (Profileable) child;
             else   
-                throw new ArgumentNullException($"Application can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Application can not host child of type {child.GetType()}.");
         }
 
         /// <summary>

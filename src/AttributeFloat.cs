@@ -3,6 +3,7 @@
  * null when the attribute is absent.
  */
 using System;
+using System.Globalization;
 
 namespace Unity.Android.GradleProject.Manifest
 {
@@ -20,7 +21,7 @@ namespace Unity.Android.GradleProject.Manifest
 
         public void Set(float value)
         {
-            Parent.SetCustomAttribute(Name, value.ToString());
+            Parent.SetCustomAttribute(Name, value.ToString(CultureInfo.InvariantCulture));
         }
 
         public float? Get()
@@ -33,7 +34,7 @@ namespace Unity.Android.GradleProject.Manifest
             {
                 // The text is parsed as double and then narrowed to float. Only a FormatException
                 // is rewrapped, adding the attribute name and the stored text.
-                return (float)Convert.ToDouble(value);
+                return (float)Convert.ToDouble(value, CultureInfo.InvariantCulture);
             }
             catch (FormatException ex)
             {

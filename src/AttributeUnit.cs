@@ -36,9 +36,8 @@ namespace Unity.Android.GradleProject.Manifest
 
         public void Set(int value, Unit unit)
         {
-            // The unit name is written as ToString gives it, without lowering its first letter as
-            // the enum attributes do.
-            Parent.SetCustomAttribute(Name, $"{value}{unit.ToString()}");
+            // The unit name is written in lower case, as manifest dimensions need it.
+            Parent.SetCustomAttribute(Name, $"{value}{unit.ToString().ToLowerInvariant()}");
         }
 
         public ValueType? Get()

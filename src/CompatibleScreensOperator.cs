@@ -30,7 +30,7 @@ namespace Unity.Android.GradleProject.Manifest
             if (child is Screen)
                 compatibleScreens.ScreenList.Add((Screen)child);
             else
-                throw new ArgumentNullException($"CompatibleScreens can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"CompatibleScreens can not host child of type {child.GetType()}.");
         }
 
         void ISerializable.Serialize(XmlNode xmlParent, Dictionary<String, String> xmlnsDefinitions, Element container)

@@ -35,7 +35,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is Action)
                 intentFilter.ActionList.Add((Action)child);
             else
-                throw new ArgumentNullException($"IntentFilter can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"IntentFilter can not host child of type {child.GetType()}.");
         }
 
         /// <summary>

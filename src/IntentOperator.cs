@@ -33,7 +33,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is Action)
                 intent.Action = (Action) child;
             else
-                throw new ArgumentNullException($"Intent can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Intent can not host child of type {child.GetType()}.");
         }
 
         void ISerializable.Serialize(XmlNode xmlParent, Dictionary<String, String> xmlnsDefinitions, Element container)

@@ -64,7 +64,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is UsesSdk)
                 manifest.UsesSdk = (UsesSdk) child;
             else
-                throw new ArgumentNullException($"Manifest can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Manifest can not host child of type {child.GetType()}.");
         }
 
         /// <summary>

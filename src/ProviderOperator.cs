@@ -40,7 +40,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is PathPermission)
                 provider.PathPermissionList.Add((PathPermission) child);
             else
-                throw new ArgumentNullException($"Provider can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Provider can not host child of type {child.GetType()}.");
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is Provider)
                 queries.ProviderList.Add((Provider) child);
             else
-                throw new ArgumentNullException($"Queries can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Queries can not host child of type {child.GetType()}.");
         }
 
         void ISerializable.Serialize(XmlNode xmlParent, Dictionary<String, String> xmlnsDefinitions, Element container)

@@ -32,7 +32,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is IntentFilter)
                 receiver.IntentFilterList.Add((IntentFilter) child);
             else
-                throw new ArgumentNullException($"Receiver can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Receiver can not host child of type {child.GetType()}.");
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace Unity.Android.GradleProject.Manifest
             else if (child is IntentFilter)
                 service.IntentFilterList.Add((IntentFilter) child);
             else
-                throw new ArgumentNullException($"Service can not host child of type {child.GetType()}.");
+                throw new ArgumentException($"Service can not host child of type {child.GetType()}.");
         }
 
         /// <summary>

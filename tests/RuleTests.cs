@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -205,6 +206,22 @@ namespace Unity.Android.GradleProject.Manifest.Tests
             Assert.Equal(new[] { ConfigChanges.KeyboardHidden, ConfigChanges.Orientation }, attributes.ConfigChanges.Get());
             layout.SetCustomAttribute("android:defaultHeight", " 450dp ");
             Assert.Equal((450, Unit.Dp), (layout.Attributes.DefaultHeight.Get().Value.Value, layout.Attributes.DefaultHeight.Get().Value.Unit));
+            layout.Attributes.DefaultHeight.Set(450, Unit.Dp);
+            Assert.Equal("450dp", layout.GetCustomAttribute("android:defaultHeight"));
+
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                activity.SetCustomAttribute("android:maxAspectRatio", "2.5");
+                Assert.Equal(2.5f, attributes.MaxAspectRatio.Get());
+                attributes.MaxAspectRatio.Set(1.5f);
+                Assert.Equal("1.5", activity.GetCustomAttribute("android:maxAspectRatio"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             activity.SetCustomAttribute("android:launchMode", "sometimes");
             activity.SetCustomAttribute("android:configChanges", "orientation|tilt");
