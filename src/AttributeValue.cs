@@ -299,11 +299,8 @@ namespace Unity.Android.GradleProject.Manifest
         [Description("remove")]
         Remove,
 
-        /// <summary>
-        /// The member is spelled RemoveALl, but its text is removeAll.
-        /// </summary>
         [Description("removeAll")]
-        RemoveALl,
+        RemoveAll,
 
         [Description("replace")]
         Replace,

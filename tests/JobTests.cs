@@ -59,7 +59,7 @@ namespace Unity.Android.GradleProject.Manifest.Tests
             activity.Attributes.Exported.Set(true);
             activity.Attributes.LockTaskMode.Set(LockTaskMode.IfWhitelisted);
             provider.Attributes.Authorities.Set(new[] { "a", "b" });
-            application.Attributes.ToolsNode.Set(ToolsNode.RemoveALl);
+            application.Attributes.ToolsNode.Set(ToolsNode.RemoveAll);
             application.Attributes.ToolsReplace.Remove();
             application.Attributes.Label.Remove();
 
@@ -68,7 +68,7 @@ namespace Unity.Android.GradleProject.Manifest.Tests
             Assert.True(activity.Attributes.Exported.Get());
             Assert.Equal(LockTaskMode.IfWhitelisted, activity.Attributes.LockTaskMode.Get());
             Assert.Equal(new[] { "a", "b" }, provider.Attributes.Authorities.Get());
-            Assert.Equal(ToolsNode.RemoveALl, application.Attributes.ToolsNode.Get());
+            Assert.Equal(ToolsNode.RemoveAll, application.Attributes.ToolsNode.Get());
 
             var root = Serialize(file);
             var xmlApplication = root["application"];
