@@ -129,12 +129,12 @@ namespace Unity.Android.GradleProject.Manifest
         /// </summary>
         internal UsesFeature AddUsesFeature(string name, bool required)
         {
-            var uf = new UsesFeature();
-            uf.Attributes.Name.Set(name);
-            uf.Attributes.Required.Set(required);
-            UsesFeatureList.Add(uf);
+            var usesFeature = new UsesFeature();
+            usesFeature.Attributes.Name.Set(name);
+            usesFeature.Attributes.Required.Set(required);
+            UsesFeatureList.Add(usesFeature);
 
-            return uf;
+            return usesFeature;
         }
 
         /// <summary>
@@ -143,11 +143,11 @@ namespace Unity.Android.GradleProject.Manifest
         /// </summary>
         internal UsesPermission AddUsesPermission(string name)
         {
-            var up = new UsesPermission();
-            up.Attributes.Name.Set(name);
-            UsesPermissionList.Add(up);
+            var usesPermission = new UsesPermission();
+            usesPermission.Attributes.Name.Set(name);
+            UsesPermissionList.Add(usesPermission);
 
-            return up;
+            return usesPermission;
         }
 
         /// <summary>
