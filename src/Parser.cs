@@ -80,8 +80,8 @@ namespace Unity.Android.GradleProject.Manifest
 
             // A missing or empty encoding is stored as "utf-8" and a missing version as "1.0";
             // standalone is stored only when present.
-            container.Xml.DeclarationAttributes.Encoding.Set(string.IsNullOrEmpty(xmlDeclaration.Encoding) ? "utf-8" : xmlDeclaration.Encoding );
-            container.Xml.DeclarationAttributes.Version.Set(string.IsNullOrEmpty(xmlDeclaration.Version) ? "1.0" : xmlDeclaration.Version);
+            container.Xml.DeclarationAttributes.Encoding.Set(string.IsNullOrEmpty(xmlDeclaration.Encoding) ? XmlProlog.DefaultEncoding : xmlDeclaration.Encoding);
+            container.Xml.DeclarationAttributes.Version.Set(string.IsNullOrEmpty(xmlDeclaration.Version) ? XmlProlog.DefaultVersion : xmlDeclaration.Version);
             if (!string.IsNullOrEmpty(xmlDeclaration.Standalone))
                 container.Xml.SetCustomAttribute("standalone", xmlDeclaration.Standalone);
         }

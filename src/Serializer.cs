@@ -37,7 +37,7 @@ namespace Unity.Android.GradleProject.Manifest
             var xmlElement = AppendEmptyXmlElement(ref xmlParent, element.ElementName);
             // The copy keeps prefixes declared here out of the parent's map and its siblings'
             // maps.
-            var xmlns = xmlnsDefinitions.ToDictionary(_xmlns => _xmlns.Key, _xmlns => _xmlns.Value);
+            var xmlns = xmlnsDefinitions.ToDictionary(entry => entry.Key, entry => entry.Value);
             
             foreach (var attribute in element.AttributesDictionary)
             {
@@ -80,8 +80,8 @@ namespace Unity.Android.GradleProject.Manifest
             var xmlDoc = new XmlDocument();
             var xmlnsDefinitions = new Dictionary<string, string>();
 
-            var version = manifestFile.Xml.DeclarationAttributes.Version.Get() ?? "1.0";
-            var encoding = manifestFile.Xml.DeclarationAttributes.Encoding.Get() ?? "utf-8";
+            var version = manifestFile.Xml.DeclarationAttributes.Version.Get() ?? XmlProlog.DefaultVersion;
+            var encoding = manifestFile.Xml.DeclarationAttributes.Encoding.Get() ?? XmlProlog.DefaultEncoding;
             var standalone = manifestFile.Xml.GetCustomAttribute("standalone");
             var newChild = xmlDoc.CreateXmlDeclaration(version, encoding, standalone);
             // DocumentElement is still null here, and InsertBefore with a null reference appends,
@@ -100,8 +100,7 @@ namespace Unity.Android.GradleProject.Manifest
           
             // OwnerDocument is null only for the XmlDocument itself, so this finds the document
             // whether the parent is the document or a nested element.
-            var _doc = xmlParent.OwnerDocument ?? xmlParent;
-            var xmlDoc = _doc as XmlDocument;
+            var xmlDoc = (xmlParent.OwnerDocument ?? xmlParent) as XmlDocument;
             
             
             var xmlElement = xmlDoc.CreateElement(elementName);
@@ -123,8 +122,7 @@ namespace Unity.Android.GradleProject.Manifest
             // Each stored string must be one well-formed element that declares its own prefixes,
             // since it is parsed alone; otherwise LoadXml throws XmlException.
             doc.LoadXml(xmlElement);
-            var _doc = xmlParent.OwnerDocument ?? xmlParent;
-            var xmlDoc = _doc as XmlDocument;
+            var xmlDoc = (xmlParent.OwnerDocument ?? xmlParent) as XmlDocument;
 
             // A deep ImportNode is needed because a node created by another XmlDocument cannot be
             // appended to this one.
@@ -140,8 +138,7 @@ namespace Unity.Android.GradleProject.Manifest
             if(attributeValue == null)
                 throw new ArgumentNullException("Attribute value cannot be null.");
 
-            var _doc = xmlParent.OwnerDocument ?? xmlParent;
-            var xmlDoc = _doc as XmlDocument;
+            var xmlDoc = (xmlParent.OwnerDocument ?? xmlParent) as XmlDocument;
             var xmlAttribute = xmlDoc.CreateAttribute(attributeName);
 
             // Only the first two pieces are used: "android:name" becomes prefix "android" and
