@@ -39,8 +39,7 @@ namespace Unity.Android.GradleProject.Manifest
             {
                 mergeState.AddLog(new ElementMergeInfo(baseElement.ElementId, mergeState.GetPath(baseElement.ElementName), MergeStateInfoEvent.Removing));
                 mergeState.ResolveConflict(baseElement.ElementId);
-                baseElement = default;
-                return baseElement;
+                return default;
             }
             else if (mods == null)
             {
@@ -179,37 +178,37 @@ namespace Unity.Android.GradleProject.Manifest
         /// </summary>
         private static void MergeAttributes(Element baseElement, Element mods, MergeState mergeState, bool modsResolveConflicts)
         {
-            var extraCommonElements = baseElement.AttributesDictionary.Keys.Except(mods.AttributesDictionary.Keys).ToList();
+            var extraBaseAttributeKeys = baseElement.AttributesDictionary.Keys.Except(mods.AttributesDictionary.Keys).ToList();
 
-            foreach (var modsElement in mods.AttributesDictionary)
+            foreach (var modsAttribute in mods.AttributesDictionary)
             {
-                var modsAttributeValue = mods.AttributesDictionary[modsElement.Key];
-                if (baseElement.AttributesDictionary.TryGetValue(modsElement.Key, out var baseAttributeValue))
+                var modsAttributeValue = mods.AttributesDictionary[modsAttribute.Key];
+                if (baseElement.AttributesDictionary.TryGetValue(modsAttribute.Key, out var baseAttributeValue))
                 {
                     // Equal values are skipped with no log entry.
                     if (baseAttributeValue.Equals(modsAttributeValue))
                         continue;
                     if (modsResolveConflicts)
                     {
-                        baseElement.AttributesDictionary[modsElement.Key] = modsAttributeValue;
-                        mergeState.AddLog(new AttributeMergeInfo(baseElement.ElementId, mergeState.GetPath(), MergeStateInfoEvent.Modifying, modsElement.Key, baseAttributeValue, modsAttributeValue));
+                        baseElement.AttributesDictionary[modsAttribute.Key] = modsAttributeValue;
+                        mergeState.AddLog(new AttributeMergeInfo(baseElement.ElementId, mergeState.GetPath(), MergeStateInfoEvent.Modifying, modsAttribute.Key, baseAttributeValue, modsAttributeValue));
                     }
                     else
                     {
-                        mergeState.AddConflict(new AttributeMergeInfo(baseElement.ElementId, mergeState.GetPath(), MergeStateInfoEvent.Modifying, modsElement.Key, baseAttributeValue, modsAttributeValue));
+                        mergeState.AddConflict(new AttributeMergeInfo(baseElement.ElementId, mergeState.GetPath(), MergeStateInfoEvent.Modifying, modsAttribute.Key, baseAttributeValue, modsAttributeValue));
                     }
                 }
                 else
                 {
                     // A mods-only attribute is added in both modes.
-                    baseElement.AttributesDictionary[modsElement.Key] = mods.AttributesDictionary[modsElement.Key];
-                    mergeState.AddLog(new AttributeMergeInfo(baseElement.ElementId, mergeState.GetPath(), MergeStateInfoEvent.Adding, modsElement.Key, null, modsAttributeValue));
+                    baseElement.AttributesDictionary[modsAttribute.Key] = mods.AttributesDictionary[modsAttribute.Key];
+                    mergeState.AddLog(new AttributeMergeInfo(baseElement.ElementId, mergeState.GetPath(), MergeStateInfoEvent.Adding, modsAttribute.Key, null, modsAttributeValue));
                 }
             }
 
             if (!modsResolveConflicts)
             {
-                foreach (var attributeKey in extraCommonElements)
+                foreach (var attributeKey in extraBaseAttributeKeys)
                 {
                     if (baseElement.AttributesDictionary.TryGetValue(attributeKey, out var attributeValue))
                         mergeState.AddConflict(new AttributeMergeInfo(baseElement.ElementId, mergeState.GetPath(), MergeStateInfoEvent.Removing, attributeKey, attributeValue, null));
@@ -217,7 +216,7 @@ namespace Unity.Android.GradleProject.Manifest
             }
             else
             {
-                foreach (var attributeKey in extraCommonElements)
+                foreach (var attributeKey in extraBaseAttributeKeys)
                 {
                     if (!baseElement.AttributesDictionary.TryGetValue(attributeKey, out var attributeValue))
                         continue;
