@@ -109,8 +109,7 @@ namespace Unity.Android.GradleProject.Manifest
         {
             // A filter with an empty CategoryList never matches, and Any stops at the first
             // matching category.
-            var launcherIntentFilter = IntentFilterList.FirstOrDefault(i => i.CategoryList.Any(category => category.Attributes.Name.Equals("android.intent.category.LAUNCHER")));
-            return launcherIntentFilter;
+            return IntentFilterList.FirstOrDefault(intentFilter => intentFilter.CategoryList.Any(category => category.Attributes.Name.Equals("android.intent.category.LAUNCHER")));
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace Unity.Android.GradleProject.Manifest
         public void Set(T value)
         {
             if (value.Equals(default(T)))
-                throw new ArgumentException("Value cannot be set to: " + (default(T)) + "!");
+                throw new ArgumentException("Value cannot be set to: " + default(T) + "!");
 
             var desc = GetDescriptionFromValue(value);
             desc = char.ToLower(desc[0]) + desc.Substring(1);
@@ -43,8 +43,8 @@ namespace Unity.Android.GradleProject.Manifest
             // Example: a member SingleTop with no description is written as singleTop. The exact
             // lookup misses it because of the case, and Enum.Parse with ignoreCase then finds
             // SingleTop.
-            var description = GetValueFromDescription(attributeValue, out var result);
-            if (description)
+            var found = GetValueFromDescription(attributeValue, out var result);
+            if (found)
                 return result;
 
             try

@@ -65,7 +65,7 @@ namespace Unity.Android.GradleProject.Manifest
         {
             IOperator op;
             if (!m_Operators.TryGetValue(dataType, out op) || !(op is T))
-                throw new ArgumentException(($"Unable to find {typeof(T)} type operator for XML element {dataType}"));
+                throw new ArgumentException($"Unable to find {typeof(T)} type operator for XML element {dataType}");
             return op as T;
         }
     }
